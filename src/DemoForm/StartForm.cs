@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.Data;
 using System.IO;
 using DevExpress.UserSkins;
 using DevExpress.Skins;

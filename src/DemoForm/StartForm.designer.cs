@@ -5,7 +5,6 @@ namespace DemoForm {
     using System.Windows.Forms;
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Ribbon;
-    using DevExpress.XtraBars.Alerter;
     using DevExpress.XtraEditors;
     using System.Collections.Generic;
     using DevExpress.Skins;

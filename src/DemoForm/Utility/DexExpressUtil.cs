@@ -34,14 +34,13 @@ namespace DemoForm.Utility
         }
 
         /// <summary>
-        /// Here DisplayMember is the app code and ValueMember is the description. The bound field
-        /// therefore receives the description, not the code.
+        /// Binds an app code lookup that shows the description and stores the app code.
         /// </summary>
         public static void SetupAppCodeLookUpTable_Desc(DataTable dt, LookUpEdit look, object datasource, string datamember)
         {
             look.Properties.DataSource = dt;
-            look.Properties.DisplayMember = dt.Columns[AppCodeColumns.Appcode].ColumnName;
-            look.Properties.ValueMember = dt.Columns[AppCodeColumns.Description].ColumnName;
+            look.Properties.DisplayMember = dt.Columns[AppCodeColumns.Description].ColumnName;
+            look.Properties.ValueMember = dt.Columns[AppCodeColumns.Appcode].ColumnName;
             look.Properties.Columns.Add(new LookUpColumnInfo(dt.Columns[AppCodeColumns.Appcode].ColumnName));
             look.Properties.Columns.Add(new LookUpColumnInfo(dt.Columns[AppCodeColumns.Description].ColumnName));
             look.Properties.Columns.Add(new LookUpColumnInfo(dt.Columns[AppCodeColumns.Productcode].ColumnName));
@@ -53,8 +52,8 @@ namespace DemoForm.Utility
         }
 
         /// <summary>
-        /// Grid editor variant: shows the description and stores the app code, the reverse of the
-        /// form lookup above. It adds no data binding, because the grid column supplies the value.
+        /// Grid editor variant: shows the description and stores the app code, like the form lookup
+        /// above. It adds no data binding, because the grid column supplies the value.
         /// </summary>
         public static void SetupAppRepoLookUp(DataTable dt, RepositoryItemLookUpEdit look)
         {

@@ -23,9 +23,9 @@ namespace SolvoRio.UI.UIEdit
         /// </summary>
         private ActivitiesDAO _dao = new ActivitiesDAO();
         /// <summary>
-        /// This form name is the same as the strategy name set in the constructor.
+        /// The activity list's own name and title.
         /// </summary>
-        private string _formName = "LicenseInfo";
+        private string _formName = "Activity";
         private ParamList _extraPara = new ParamList();
 
 

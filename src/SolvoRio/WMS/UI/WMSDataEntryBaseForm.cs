@@ -249,6 +249,44 @@ namespace SolvoRio.WMS.UI
         }
         #endregion
 
+        #region Entry fields
+
+        private int _nextFieldTop = 35;
+
+        /// <summary>
+        /// Places an entry control, with its caption, below the previous one, and moves the buttons
+        /// below it.
+        /// </summary>
+        internal T AddField<T>(string caption, T editor) where T : Control
+        {
+            Controls.Add(new DevExpress.XtraEditors.LabelControl { Text = caption, Location = new Point(12, _nextFieldTop + 3) });
+            editor.Location = new Point(110, _nextFieldTop);
+            editor.Width = Math.Max(editor.Width, 155);
+            Controls.Add(editor);
+            _nextFieldTop += editor.Height + 8;
+            btnSave.Top = btnCancel.Top = _nextFieldTop + 10;
+            ClientSize = new Size(Math.Max(ClientSize.Width, editor.Right + 10), btnSave.Bottom + 12);
+            return editor;
+        }
+
+        /// <summary>
+        /// Runs the writes of a save; a failure is logged, and its message returned. "" means saved.
+        /// </summary>
+        internal string RunSave(Action save)
+        {
+            try
+            {
+                save();
+                return "";
+            }
+            catch (Exception ex)
+            {
+                Log.WriteLog(String.Format("Saving {0} ({1}) failed: {2}", _formName, _editMode, ex));
+                return ex.Message;
+            }
+        }
+        #endregion
+
         #region Virtual Method
 
         internal virtual ResultParam RunLongProcess()

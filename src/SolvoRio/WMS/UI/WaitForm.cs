@@ -95,8 +95,8 @@ namespace SolvoRio.WMS.UI
 
         }
         /// <summary>
-        /// Runs on the worker thread. If EndInvoke throws, the exception is swallowed, _result
-        /// stays null, and the form stays open until timeout or Stop.
+        /// Runs on the worker thread. If EndInvoke throws, _result is null, and the form closes at
+        /// once all the same.
         /// </summary>
         private void OnLongProcessCallBack(IAsyncResult ar)
         {
@@ -105,21 +105,21 @@ namespace SolvoRio.WMS.UI
             {
                 LoadLongProcess worker = (LoadLongProcess)result.AsyncDelegate;
                 _result = worker.EndInvoke(ar);
-                StopProcess();
             }
             catch
             {
-
+                _result = null;
             }
+            StopProcess();
         }
  
         private void timer1_Tick(object sender, EventArgs e)
         {
-            // With the default 30, the check first passes on tick 31, so the form closes after
-            // about 31 seconds.
+            // With the default 30, the check first passes on tick 30, so the form closes after
+            // 30 seconds.
             _secondPassed++;
             SetText(lbSec, _secondPassed.ToString());
-            if (_secondPassed > _maxWaitTimeInSecond)
+            if (_secondPassed >= _maxWaitTimeInSecond)
             {
                 StopProcess();
             }

@@ -1,0 +1,7 @@
+namespace SolvoRio.Framework.Common
+{
+    public interface ILogHelper
+    {
+        void WriteLog(string message);
+    }
+}
