@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -151,6 +152,13 @@ namespace DevExpress.XtraEditors
         {
             DropDownStyle = ComboBoxStyle.DropDownList;
             _properties.Owner = this;
+            // An empty lookup writes null back to its bound field, not DBNull, which a string
+            // field refuses (and the refusal would hold the form open).
+            DataBindings.CollectionChanged += delegate(object sender, CollectionChangeEventArgs e)
+            {
+                Binding binding = e.Element as Binding;
+                if (binding != null) binding.DataSourceNullValue = null;
+            };
         }
 
         public RepositoryItemLookUpEdit Properties { get { return _properties; } }

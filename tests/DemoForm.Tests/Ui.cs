@@ -18,7 +18,8 @@ namespace DemoForm.Tests
     /// <summary>
     /// Runs each test on one UI thread, in a new working folder (so with a new database), with the
     /// administrator logged on. The modal forms that a test opens go, in order, to the handlers
-    /// it queued with Expect; message boxes are closed, and their texts kept in Messages.
+    /// it queued with Expect; message boxes are answered with their first button (OK, Yes), and their texts kept in
+    /// Messages.
     /// </summary>
     internal static class Ui
     {
@@ -93,7 +94,7 @@ namespace DemoForm.Tests
                 if (text != null)
                 {
                     Messages.Add((string)text.GetValue(form));
-                    form.Close();
+                    ((Button[])form.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form))[0].PerformClick();
                     continue;
                 }
                 Action<Form> handler = _handlers.Count > 0 ? _handlers.Dequeue() : null;
@@ -108,7 +109,7 @@ namespace DemoForm.Tests
                     catch (Exception ex)
                     {
                         if (_error == null) _error = ex;
-                        form.Dispose();
+                        form.DialogResult = DialogResult.Abort;
                     }
                 }));
             }
