@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using SolvoRio.com.Services;
 using SolvoRio.UI.UIEdit;
+using SolvoRio.WMS.UI;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -18,7 +19,7 @@ namespace DemoForm.Tests
     /// <summary>
     /// Runs each test on one UI thread, in a new working folder (so with a new database), with the
     /// administrator logged on. The modal forms that a test opens go, in order, to the handlers
-    /// it queued with Expect; message boxes are answered with their first button (OK, Yes), and their texts kept in
+    /// it queued with Expect (WaitForm, which closes itself, aside); message boxes are answered with their first button (OK, Yes), and their texts kept in
     /// Messages.
     /// </summary>
     internal static class Ui
@@ -89,7 +90,7 @@ namespace DemoForm.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
-                if (!form.Modal || !form.Visible || !_seen.Add(form)) continue;
+                if (!form.Modal || !form.Visible || form is WaitForm || !_seen.Add(form)) continue;
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (text != null)
                 {
