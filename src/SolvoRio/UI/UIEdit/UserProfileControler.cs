@@ -1,96 +1,26 @@
-using System.Data;
-using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.Grid;
 using SolvoRio.com.AccessRight;
-using SolvoRio.com.Common.DataModel;
 using SolvoRio.com.DataLayer.DAOHelper;
 using SolvoRio.Common.TableColumns;
-using SolvoRio.WMS.Constants;
-using SolvoRio.WMS.UIUtilities;
+using SolvoRio.WMS.UI;
 
 namespace SolvoRio.UI.UIEdit
 {
     /// <summary>
-    /// Grid controller for users: add, edit and delete, each after the access right on its menu
-    /// item, through UserProfileForm.
+    /// Grid controller for users, kept through UserProfileForm.
     /// </summary>
-    public class UserProfileControler : EditListDatabase, IEditListData
+    public class UserProfileControler : SetupControler
     {
-        private object _statusClassObject;
-        private UserProfileDAO _dao = new UserProfileDAO();
-        private string _formName = "UserProfile";
-        private ParamList _extraPara = new ParamList();
-
-        public string FormName
+        public UserProfileControler()
+            : base("UserProfile", new UserProfileDAO(), MAINMENUITEM.HOME_ACCESSRIGHTS_USER, UserProfileColumns.Userid)
         {
-            get { return _formName; }
-            set { _formName = value; }
         }
 
-        public void SetupPopMenu(ContextMenuStrip popMenu, GridView gridView)
+        internal override WMSDataEntryBaseForm CreateEntryForm(string key)
         {
-            _gridView = gridView;
-            popMenu.Items.Add(addNewToolStripMenuItem);
-            popMenu.Items.Add(editToolStripMenuItem);
-            popMenu.Items.Add(deleteToolStripMenuItem);
-        }
-
-        public int GetTotalPageNo(int pageSize)
-        {
-            return _dao.GetTotalPageNo(pageSize);
-        }
-
-        public DataTable GetDataTable_ByPage(int pageno)
-        {
-            return _dao.GetDataTable_ByPage(pageno);
-        }
-
-        public override ResultParam ExecuteAddAction(ParamList para)
-        {
-            return ShowEntryForm(EDITMODE.ADD, null);
-        }
-
-        public override ResultParam ExecuteEditAction(ParamList para)
-        {
-            return ShowEntryForm(EDITMODE.EDIT, ParamListObject<DataRow>.getParam(para, "DATAROW"));
-        }
-
-        public override ResultParam ExecuteDeleteAction(ParamList para)
-        {
-            return ShowEntryForm(EDITMODE.DELETE, ParamListObject<DataRow>.getParam(para, "DATAROW"));
-        }
-
-        /// <summary>
-        /// Null when the right is missing. The record is reloaded by the key of the row.
-        /// </summary>
-        private ResultParam ShowEntryForm(string editMode, DataRow dr)
-        {
-            if (!IsAccessRightGranted_ByID(MAINMENUITEM.HOME_ACCESSRIGHTS_USER, editMode))
-                return null;
             DemoForm.UserProfileForm f = new DemoForm.UserProfileForm();
-            f.EditMode = editMode;
-            if (dr != null)
-                f.UserProfile = UserProfileDAO.GetUserProfile_ByID(ConvertDataRowValue<string>.Convert(dr[UserProfileColumns.Userid]));
-            f.ShowDialog();
-            return new ResultParam(new ParamList());
-        }
-
-        public ParamList ExtraParam
-        {
-            get { return _extraPara; }
-            set { _extraPara = value; }
-        }
-
-        public object StatusClassObject
-        {
-            get { return _statusClassObject; }
-            set { _statusClassObject = value; }
-        }
-
-        public string RecordStatus
-        {
-            get { return _recordStatus; }
-            set { _recordStatus = value; }
+            if (key != null)
+                f.UserProfile = UserProfileDAO.GetUserProfile_ByID(key);
+            return f;
         }
     }
 }
