@@ -22,6 +22,12 @@ namespace DevExpress.XtraGrid
         }
 
         public GridView MainView { get; set; }
+
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            base.OnDataBindingComplete(e);
+            AutoResizeColumns();
+        }
     }
 }
 
