@@ -73,6 +73,16 @@ namespace DevExpress.XtraEditors
             _appearance.ApplyTo(this);
         }
 
+        /// <summary>
+        /// A closed form lets go of its owner. Under Mono a dialog that is never disposed would
+        /// otherwise, when it is finalized as the program ends, lay out its owner and fail.
+        /// </summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            Owner = null;
+        }
+
         protected override void Dispose(bool disposing)
         {
             UserLookAndFeel.Default.StyleChanged -= OnLookAndFeelChanged;
