@@ -51,14 +51,11 @@ namespace DevExpress.XtraEditors
         private readonly AppearanceObject _appearance = new AppearanceObject();
         public AppearanceObject Appearance { get { return _appearance; } }
 
-        public XtraForm()
-        {
-            UserLookAndFeel.Default.StyleChanged += OnLookAndFeelChanged;
-        }
-
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
+            UserLookAndFeel.Default.StyleChanged -= OnLookAndFeelChanged;
+            UserLookAndFeel.Default.StyleChanged += OnLookAndFeelChanged;
             ApplyLookAndFeel();
         }
 
@@ -74,12 +71,15 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>
-        /// A closed form lets go of its owner. Under Mono a dialog that is never disposed would
-        /// otherwise, when it is finalized as the program ends, lay out its owner and fail.
+        /// A closed form stops following the look and feel and lets go of its owner and owned
+        /// forms. So a dialog that is never disposed can be collected, and Mono's finalizer, which
+        /// lays out the forms it lets go of, has none left (that fails as the program ends).
         /// </summary>
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);
+            UserLookAndFeel.Default.StyleChanged -= OnLookAndFeelChanged;
+            foreach (Form owned in OwnedForms) RemoveOwnedForm(owned);
             Owner = null;
         }
 

@@ -67,7 +67,7 @@ namespace DemoForm.Tests
                 }
                 finally
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Concat(_seen).ToArray()) form.Dispose();
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Dispose();
                     timer.Dispose();
                     Environment.CurrentDirectory = Path.GetTempPath();
                     Directory.Delete(dir, true);
