@@ -104,7 +104,7 @@ namespace DemoForm.Tests
                 list.btnNext.PerformClick();
                 Assert.Equal(5, list.gridControl.Rows.Count);
                 Assert.False(list.btnNext.Enabled);
-                Assert.Equal(0, list.popMenu.Items.Count);
+                Assert.Empty(list.popMenu.Items);
             });
         }
 

@@ -1,4 +1,6 @@
+using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using DemoForm.Utility;
 using DevExpress.XtraEditors.Repository;
@@ -87,6 +89,23 @@ namespace DemoForm.Tests
                 Ui.Expect<CustomerForm>(f => Ui.Click(f, "btnSave"));
                 Ui.MenuItem(list, 0, "Delete").PerformClick();
                 Assert.Equal(0, list.gridControl.Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void SaveThatFailsInTheDatabaseIsShownAndLoggedAndTheFormStays()
+        {
+            Ui.Run(delegate
+            {
+                CustomerDAO.Insert(new Customer { Custid = "C1", Name = "Acme" });
+                CustomerForm f = new CustomerForm { EditMode = EDITMODE.ADD };
+                f.Show();
+                f.txtCustId.Text = "C1";
+                f.txtName.Text = "Other";
+                Ui.Click(f, "btnSave");
+                Assert.Contains("constraint", Ui.Messages.Single(), StringComparison.OrdinalIgnoreCase);
+                Assert.True(f.Visible);
+                Assert.Contains("Saving Customer (Add) failed", File.ReadAllText("DemoForm.log"));
             });
         }
 
