@@ -55,9 +55,8 @@ namespace DemoForm {
 
         private IShowForm CreateSubForm(string typename) {
             IShowForm iform = null;
-            // With throwOnError true, an unknown type name throws instead of returning null, and
-            // the match ignores case.
-            Type type = System.Type.GetType(typename, true, true);
+            // An unknown type name returns null, so the item opens nothing; the match ignores case.
+            Type type = System.Type.GetType(typename, false, true);
             if (type != null) {
                 iform = (IShowForm)System.Activator.CreateInstance(type);
             }

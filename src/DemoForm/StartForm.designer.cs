@@ -314,7 +314,7 @@ namespace DemoForm {
             this.Controls.Add(this.Ribbon);
             this.IsMdiContainer = true;
             this.Name = "StartForm";
-            this.Ribbon = this.Ribbon;
+            base.Ribbon = this.Ribbon;
             this.Text = "StartForm";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(StartForm_Load);

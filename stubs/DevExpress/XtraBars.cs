@@ -61,6 +61,20 @@ namespace DevExpress.XtraBars.Ribbon
 {
     public class RibbonForm : XtraForm
     {
+        private RibbonControl _ribbon;
+
+        /// <summary>
+        /// The form's ribbon: setting it attaches the ribbon to the form.
+        /// </summary>
+        public RibbonControl Ribbon
+        {
+            get { return _ribbon; }
+            set
+            {
+                _ribbon = value;
+                if (value != null && value.Parent != this) Controls.Add(value);
+            }
+        }
     }
 
     public class RibbonPageGroup

@@ -98,6 +98,9 @@ namespace DemoForm.Tests
                 license.PerformClick();
                 ((Button)start.Ribbon.Controls.Find("barActivity", true).Single()).PerformClick();
                 Assert.Equal(new[] { "Activity", "LicenseInfo" }, start.MdiChildren.Select(f => f.Name).OrderBy(n => n).ToArray());
+                start.Ribbon.Items.Single(i => i.Name == "barViewLic").Tag = "NoSuchScreen";
+                ((Button)start.Ribbon.Controls.Find("barViewLic", true).Single()).PerformClick();
+                Assert.Equal(2, start.MdiChildren.Length);
 
                 UserGroupDAO.Insert(new UserGroup { Groupid = "NONE" });
                 UserProfileDAO.Insert(new UserProfile { Userid = "u1", Password = "p", Groupid = "NONE" });
