@@ -33,6 +33,7 @@ namespace DemoForm
             wait.LongProcessDelegate = new LoadLongProcess(RunLongProcess);
             wait.ShowDialog(this);
             string answer = wait.Result == null ? null : ParamListObject<string>.getParam(wait.Result.ParamList, "ANSWER");
+            wait.Dispose();
             MessageBox.Show(answer ?? "No answer came from the activation service: it is not running, it timed out or the wait was stopped.", "Server Test");
         }
 

@@ -66,6 +66,7 @@ namespace DemoForm {
         private void DoLogin() {
             Form loginform = RAFacade.Instance.GetLoginForm();
             loginform.ShowDialog(this);
+            loginform.Dispose();
             if (RAFacade.Instance.GetLogonUserProfile() == null) {
                 // Close cannot run from inside the constructor, so it is posted with BeginInvoke
                 // to run once the message loop starts; the form is hidden meanwhile.

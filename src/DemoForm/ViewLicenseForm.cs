@@ -32,6 +32,7 @@ namespace DemoForm
             f.EditMode = EDITMODE.VIEW;
             f.LicenseInfo = info;
             f.ShowDialog(this);
+            f.Dispose();
         }
     }
 }

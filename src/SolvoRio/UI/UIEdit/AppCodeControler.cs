@@ -72,6 +72,7 @@ namespace SolvoRio.UI.UIEdit
             f.EditMode           = EDITMODE.ADD;
             // With no process rule involved, the dialog always opens once the access right passes.
             f.ShowDialog();
+            f.Dispose();
 
             ResultParam rp = new ResultParam(new ParamList());
             return rp;
@@ -90,6 +91,7 @@ namespace SolvoRio.UI.UIEdit
             f.AppCode = AppCodeDAO.GetAppCode_ByID(SolvoRio.WMS.UIUtilities.ConvertDataRowValue<string>.Convert(dr[AppCodeColumns.Appcode]));
 
             f.ShowDialog();
+            f.Dispose();
 
             ResultParam rp = new ResultParam(new ParamList());
             return rp;
@@ -107,6 +109,7 @@ namespace SolvoRio.UI.UIEdit
             f.AppCode = AppCodeDAO.GetAppCode_ByID(SolvoRio.WMS.UIUtilities.ConvertDataRowValue<string>.Convert(dr[AppCodeColumns.Appcode]));
             
             f.ShowDialog();
+            f.Dispose();
 
             ResultParam rp = new ResultParam(new ParamList());
             return rp;

@@ -82,6 +82,7 @@ namespace SolvoRio.UI.UIEdit
             {
                 f.ShowDialog();
             }
+            f.Dispose();
 
             ResultParam rp = new ResultParam(new ParamList());
             return rp;
@@ -107,6 +108,7 @@ namespace SolvoRio.UI.UIEdit
             {
                 f.ShowDialog();
             }
+            f.Dispose();
             
 
             ResultParam rp = new ResultParam(new ParamList());
@@ -128,6 +130,7 @@ namespace SolvoRio.UI.UIEdit
             {
                 f.ShowDialog();
             }
+            f.Dispose();
 
             ResultParam rp = new ResultParam(new ParamList());
             return rp;
@@ -150,6 +153,7 @@ namespace SolvoRio.UI.UIEdit
             {
                 f.ShowDialog();
             }
+            f.Dispose();
 
             ResultParam rp = new ResultParam(new ParamList());
             return rp;
@@ -170,6 +174,7 @@ namespace SolvoRio.UI.UIEdit
             {
                 f.ShowDialog();
             }
+            f.Dispose();
 
             ResultParam rp = new ResultParam(new ParamList());
             return rp;

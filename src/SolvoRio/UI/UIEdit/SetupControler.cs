@@ -84,6 +84,7 @@ namespace SolvoRio.UI.UIEdit
             WMSDataEntryBaseForm f = CreateEntryForm(dr == null ? null : ConvertDataRowValue<string>.Convert(dr[_keyColumn]));
             f.EditMode = editMode;
             f.ShowDialog();
+            f.Dispose();
             return new ResultParam(new ParamList());
         }
 

@@ -67,18 +67,18 @@ namespace SolvoRio.WMS.UI
         public WaitForm()
         {
             InitializeComponent();
-            // Registers with the event manager so that PerformEvent can close the form when the
-            // data-read event arrives.
-            RAFacade.Instance.GetEventManager().AddListener(this);
+            this.timer1.Tick += new EventHandler(timer1_Tick);
         }
         
         private void WaitForm_Load(object sender, EventArgs e)
         {
+            // Registers with the event manager while shown, so that PerformEvent can close the
+            // form when the data-read event arrives.
+            RAFacade.Instance.GetEventManager().AddListener(this);
             // Reset so that each showing starts with a null Result and a zero count.
             _result = null;
             _secondPassed = 0;
             SetText(this.lbMsg, _message);
-            this.timer1.Tick += new EventHandler(timer1_Tick);
             StartTimer();
             // LongProcessDelegate must be set before Load. The delegate runs on a pool thread, and
             // its callback arrives there too, not on the UI thread.
@@ -86,6 +86,12 @@ namespace SolvoRio.WMS.UI
             //if no process,immediately exit
             if (_loadresult == null)
                 StopProcess();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            RAFacade.Instance.GetEventManager().RemoveListener(this);
+            base.OnFormClosed(e);
         }
 
         private void StopProcess()

@@ -15,11 +15,12 @@ namespace SolvoRio.WMS.UI.SubClass
             //Only allow on child screen to open.
             foreach (Form c in ((Form)parent).MdiChildren)
             {
-                // Forms are matched by Name only. On a match, the passed form is neither shown nor
-                // disposed, and parent must be a Form or the cast throws.
+                // Forms are matched by Name only. On a match, the passed form is disposed unshown,
+                // and parent must be a Form or the cast throws.
                 if (c.Name == childForm.Name)
                 {
                     c.Activate();
+                    childForm.Dispose();
                     childForm = null;
                     return;
                 }
