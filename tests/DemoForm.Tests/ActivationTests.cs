@@ -49,7 +49,7 @@ namespace DemoForm.Tests
                 Send(form, "L000001", "M1");
                 ILicenseInfo info = LicenseInfoDAO.GetLicenseInfo_ByNo("L000001");
                 Assert.Equal(new[] { "M1", LICENSESTATUS.ACTIVATED }, new[] { info.Machinecode, info.Status });
-                DataRow row = Ui.OpenList(new AcitvityControler()).gridView.GetFocusedDataRow();
+                DataRow row = Ui.OpenList(new ActivityControler()).gridView.GetFocusedDataRow();
                 Assert.Equal(new object[] { "L000001", "M1", "Manual" }, new[] { row["licenseno"], row["machinecode"], row["method"] });
             });
         }
@@ -98,7 +98,7 @@ namespace DemoForm.Tests
             {
                 for (int i = 0; i < 25; i++)
                     ActivitiesDAO.Insert("L" + i, "M", "Manual");
-                ListMaintenanceForm list = Ui.OpenList(new AcitvityControler());
+                ListMaintenanceForm list = Ui.OpenList(new ActivityControler());
                 Assert.Equal(20, list.gridControl.Rows.Count);
                 Assert.Equal("Page 1 of 2", list.lbPage.Text);
                 list.btnNext.PerformClick();

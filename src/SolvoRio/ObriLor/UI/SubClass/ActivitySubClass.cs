@@ -11,7 +11,7 @@ namespace SolvoRio.ObriLor.UI.SubClass
     {
         public void ShowForm(IWin32Window parent)
         {
-            OpenSingleForm(new ListMaintenanceForm(new AcitvityControler()), parent);
+            OpenSingleForm(new ListMaintenanceForm(new ActivityControler()), parent);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace SolvoRio.UI.UIEdit
     /// <summary>
     /// this class control Activity panel on css screen.
     /// </summary>
-    public class AcitvityControler : EditListDatabase, IEditListData
+    public class ActivityControler : EditListDatabase, IEditListData
     {
         private object _statusClassObject;
 
@@ -29,7 +29,7 @@ namespace SolvoRio.UI.UIEdit
         private ParamList _extraPara = new ParamList();
 
 
-        public AcitvityControler()
+        public ActivityControler()
             : base()
         {
             // IsProcessAllow sends the "LicenseInfo" strategy to the server for this screen's
