@@ -35,7 +35,7 @@ namespace DemoForm
             txtDescription = AddField("Description", new TextEdit());
             txtProductCode = AddField("Product Code", new TextEdit());
             cmbStatus = AddField("Status", new ComboBoxEdit { DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList });
-            foreach (string status in DexExpressUtil.RetrieveFieldFrConstantClass(new APPCODESTATUS()))
+            foreach (string status in DevExpressUtil.RetrieveFieldFrConstantClass(new APPCODESTATUS()))
                 cmbStatus.Properties.Items.Add(status);
             Load += new EventHandler(AppCodeFrm_Load);
         }

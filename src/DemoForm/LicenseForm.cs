@@ -47,8 +47,8 @@ namespace DemoForm
             txtLicenseNo.Text = _licenseInfo.Licenseno;
             txtMachineCode.Text = _licenseInfo.Machinecode;
             txtStatus.Text = _licenseInfo.Status;
-            DexExpressUtil.SetupCustomerLookUpTable_Desc(CustomerDAO.GetCustomerTable(), lookCustomer, _licenseInfo, "Custid");
-            DexExpressUtil.SetupAppCodeLookUpTable_Desc(AppCodeDAO.GetAppCodeTable(), lookAppCode, _licenseInfo, "Appcode");
+            DevExpressUtil.SetupCustomerLookUpTable_Desc(CustomerDAO.GetCustomerTable(), lookCustomer, _licenseInfo, "Custid");
+            DevExpressUtil.SetupAppCodeLookUpTable_Desc(AppCodeDAO.GetAppCodeTable(), lookAppCode, _licenseInfo, "Appcode");
             EnableControlByMode();
         }
 

@@ -41,7 +41,7 @@ namespace DemoForm
             chkRights = AddField("Rights", new CheckedListBox { CheckOnClick = true, Width = 300, Height = 250 });
             foreach (FieldInfo item in typeof(MAINMENUITEM).GetFields())
             {
-                foreach (string editMode in DexExpressUtil.RetrieveFieldFrConstantClass(new EDITMODE()))
+                foreach (string editMode in DevExpressUtil.RetrieveFieldFrConstantClass(new EDITMODE()))
                 {
                     _rights.Add(new KeyValuePair<int, string>((int)item.GetValue(null), editMode));
                     chkRights.Items.Add(item.Name + ": " + editMode);

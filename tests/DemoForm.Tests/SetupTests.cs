@@ -175,11 +175,11 @@ namespace DemoForm.Tests
             dt.Columns.Add("description");
             dt.Columns.Add("productcode");
             RepositoryItemLookUpEdit look = new RepositoryItemLookUpEdit();
-            DexExpressUtil.SetupAppRepoLookUp(dt, look);
+            DevExpressUtil.SetupAppRepoLookUp(dt, look);
             Assert.Same(dt, look.DataSource);
             Assert.Equal("description", look.DisplayMember);
             Assert.Equal("appcode", look.ValueMember);
-            Assert.Equal(new[] { "Add", "Edit", "Delete", "Cancel", "View", "Confirm", "Print", "Update" }, DexExpressUtil.RetrieveFieldFrConstantClass(new EDITMODE()));
+            Assert.Equal(new[] { "Add", "Edit", "Delete", "Cancel", "View", "Confirm", "Print", "Update" }, DevExpressUtil.RetrieveFieldFrConstantClass(new EDITMODE()));
         }
     }
 }

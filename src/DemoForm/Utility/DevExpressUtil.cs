@@ -11,7 +11,7 @@ using SolvoRio.Common.TableColumns;
 
 namespace DemoForm.Utility
 {
-    public class DexExpressUtil
+    public class DevExpressUtil
     {
         /// <summary>
         /// Binds a customer lookup that shows the name and stores the customer id. The table must
