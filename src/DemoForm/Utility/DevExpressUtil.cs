@@ -72,10 +72,10 @@ namespace DemoForm.Utility
         /// Returns the values of the public static fields of the object's type, such as a class of
         /// constants. Instance fields are skipped. A null field value throws on ToString.
         /// </summary>
-        public static List<string> RetrieveFieldFrConstantClass(object constanstobj)
+        public static List<string> RetrieveFieldFrConstantClass(object constantObj)
         {
             List<string> ls = new List<string>();
-            Type t = constanstobj.GetType();
+            Type t = constantObj.GetType();
 
             System.Reflection.FieldInfo[] finfo = t.GetFields();
             foreach (System.Reflection.FieldInfo fi in finfo)

@@ -60,7 +60,7 @@ namespace SolvoRio.UI.UIEdit
         /// </summary>
         public EditListDatabase()
         {
-            // The items must exist before SubscripEvents runs, because it attaches to each one.
+            // The items must exist before SubscribeEvents runs, because it attaches to each one.
             // Reversing the order throws NullReferenceException.
             addNewToolStripMenuItem = new ToolStripMenuItem("Add");
             editToolStripMenuItem = new ToolStripMenuItem("Edit");
@@ -71,14 +71,14 @@ namespace SolvoRio.UI.UIEdit
             cancelToolStripMenuItem = new ToolStripMenuItem("Cancel");
             viewToolStripMenuItem = new ToolStripMenuItem("View");
 
-            SubscripEvents();
+            SubscribeEvents();
         }
 
         /// <summary>
         /// Each call attaches the handlers again. Calling it twice makes one click run the action
         /// twice.
         /// </summary>
-        internal void SubscripEvents()
+        internal void SubscribeEvents()
         {
             addNewToolStripMenuItem.Click += new EventHandler(addNewToolStripMenuItem_Click);
             editToolStripMenuItem.Click += new EventHandler(editToolStripMenuItem_Click);

@@ -185,7 +185,7 @@ namespace SolvoRio.WMS.UI
                 string msg = String.Format("Successfully saved {0}, document No:{1}", _formName, docNo);
                 MessageBox.Show(msg, _editMode);
                 _saveMode = true;
-                FireSuccesSavedEvent();
+                FireSuccessSavedEvent();
                 this.Close();
             }
             else
@@ -199,7 +199,7 @@ namespace SolvoRio.WMS.UI
         /// Broadcasts event 1001002 with the form name so listeners, such as open lists, can
         /// reload. It fires before the form closes.
         /// </summary>
-        internal virtual void FireSuccesSavedEvent()
+        internal virtual void FireSuccessSavedEvent()
         {
             Hashtable ht = new Hashtable();
             ht.Add("FORMNAME", _formName);

@@ -176,7 +176,7 @@ namespace SolvoRio.WMS.UI
                 // it.
                 if (this.InvokeRequired)
                 {
-                    CloseHanlde h = new CloseHanlde(CloseForm);
+                    CloseHandle h = new CloseHandle(CloseForm);
                     this.Invoke(h);
                 }
                 else
@@ -191,7 +191,7 @@ namespace SolvoRio.WMS.UI
         }
 
         private delegate void SetControlText(System.Windows.Forms.Control ctrl, string text);
-        private delegate void CloseHanlde();
+        private delegate void CloseHandle();
 
         /// <summary>
         /// This only closes the form. The background delegate keeps running, and it may still set
