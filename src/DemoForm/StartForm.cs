@@ -46,8 +46,8 @@ namespace DemoForm {
             }
             // The ribbon item's Tag must match a class name prefix, e.g. Tag "License" loads
             // SolvoRio.ObriLor.UI.SubClass.LicenseSubClass; items with no Tag open nothing.
-            string claZzName = string.Format("SolvoRio.ObriLor.UI.SubClass.{0}SubClass", e.Item.Tag.ToString());
-            IShowForm subform = CreateSubForm(claZzName);
+            string className = string.Format("SolvoRio.ObriLor.UI.SubClass.{0}SubClass", e.Item.Tag.ToString());
+            IShowForm subform = CreateSubForm(className);
             if (subform != null) {
                 subform.ShowForm(this);
             }
@@ -82,7 +82,7 @@ namespace DemoForm {
         /// </summary>
         private void LoadSkins() {
             foreach (SkinContainer skin in SkinManager.Default.Skins) {
-                this.skinCombox.Items.Add(skin.SkinName);
+                this.skinComboBox.Items.Add(skin.SkinName);
             }
         }
 
@@ -90,15 +90,15 @@ namespace DemoForm {
         /// 设置主题
         /// </summary>
         private void OnSkinsSelectChanged(object sender, EventArgs e) {
-            DevExpress.XtraEditors.ComboBoxEdit combox = sender as DevExpress.XtraEditors.ComboBoxEdit;
-            if (combox == null) return;
+            DevExpress.XtraEditors.ComboBoxEdit comboBox = sender as DevExpress.XtraEditors.ComboBoxEdit;
+            if (comboBox == null) return;
             // Both the bar item and the combo fire this handler; it writes the layout file on
             // every change, always with style Skin.
-            barSkinItem.EditValue = combox.Text;
-            defaultLookAndFeel1.LookAndFeel.SkinName = combox.Text;
+            barSkinItem.EditValue = comboBox.Text;
+            defaultLookAndFeel1.LookAndFeel.SkinName = comboBox.Text;
 
             UILayout uiLayout = new UILayout();
-            uiLayout.Skinname = combox.Text;
+            uiLayout.Skinname = comboBox.Text;
             uiLayout.Style = "Skin";
             RAFacade.Instance.GetXMLSerializerServ().SerializeToFile(UILAYOUTFILE, uiLayout);
         }
@@ -107,22 +107,22 @@ namespace DemoForm {
             if (!System.IO.File.Exists(UILAYOUTFILE))
                 return;
             UILayout uiLayout = (UILayout)RAFacade.Instance.GetXMLSerializerServ().DeserializeFromFile(UILAYOUTFILE, typeof(UILayout));
-            DevExpress.LookAndFeel.LookAndFeelStyle lyfstyle = DevExpress.LookAndFeel.LookAndFeelStyle.Skin;
+            DevExpress.LookAndFeel.LookAndFeelStyle lookAndFeelStyle = DevExpress.LookAndFeel.LookAndFeelStyle.Skin;
             // Style names are compared without regard to case; an unknown style falls back to
             // Skin.
             if (uiLayout.Style.ToUpper() == DevExpress.LookAndFeel.LookAndFeelStyle.Flat.ToString().ToUpper()) {
-                lyfstyle = DevExpress.LookAndFeel.LookAndFeelStyle.Flat;
+                lookAndFeelStyle = DevExpress.LookAndFeel.LookAndFeelStyle.Flat;
             } else if (uiLayout.Style.ToUpper() == DevExpress.LookAndFeel.LookAndFeelStyle.Office2003.ToString().ToUpper()) {
-                lyfstyle = DevExpress.LookAndFeel.LookAndFeelStyle.Office2003;
+                lookAndFeelStyle = DevExpress.LookAndFeel.LookAndFeelStyle.Office2003;
             } else if (uiLayout.Style.ToUpper() == DevExpress.LookAndFeel.LookAndFeelStyle.Skin.ToString().ToUpper()) {
-                lyfstyle = DevExpress.LookAndFeel.LookAndFeelStyle.Skin;
+                lookAndFeelStyle = DevExpress.LookAndFeel.LookAndFeelStyle.Skin;
             } else if (uiLayout.Style.ToUpper() == DevExpress.LookAndFeel.LookAndFeelStyle.Style3D.ToString().ToUpper()) {
-                lyfstyle = DevExpress.LookAndFeel.LookAndFeelStyle.Style3D;
+                lookAndFeelStyle = DevExpress.LookAndFeel.LookAndFeelStyle.Style3D;
             } else if (uiLayout.Style.ToUpper() == DevExpress.LookAndFeel.LookAndFeelStyle.UltraFlat.ToString().ToUpper()) {
-                lyfstyle = DevExpress.LookAndFeel.LookAndFeelStyle.UltraFlat;
+                lookAndFeelStyle = DevExpress.LookAndFeel.LookAndFeelStyle.UltraFlat;
             }
 
-            defaultLookAndFeel1.LookAndFeel.Style = lyfstyle;
+            defaultLookAndFeel1.LookAndFeel.Style = lookAndFeelStyle;
             // The skin name is applied after the style, because it only takes effect under the
             // Skin style.
             defaultLookAndFeel1.LookAndFeel.SkinName = uiLayout.Skinname;

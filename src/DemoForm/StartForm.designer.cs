@@ -23,18 +23,18 @@ namespace DemoForm {
         private BarButtonItem barActivity;
         private RibbonPageGroup ribbonPageGroup4;
         private BarButtonItem barManualActive;
-        private BarButtonItem barRestLicense;
+        private BarButtonItem barResetLicense;
         private BarButtonItem barResetList;
         private RibbonPageGroup ribbonPageGroup5;
         private BarButtonItem barViewLic;
-        private BarButtonItem barButtonItem1;
-        private BarButtonItem barButtonItem2;
+        private BarButtonItem barUserProfile;
+        private BarButtonItem barUserGroup;
         private RibbonPageGroup ribbonPageGroup6;
         public RibbonControl Ribbon;
         private RibbonPageCategory ribbonPageCategory1;
         private BarButtonItem barButtonItem3;
         private BarEditItem barSkinItem;
-        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox skinCombox;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox skinComboBox;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox1;
         private ApplicationMenu applicationMenu1;
         private DevExpress.LookAndFeel.DefaultLookAndFeel defaultLookAndFeel1;
@@ -56,7 +56,7 @@ namespace DemoForm {
             this.Ribbon = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.applicationMenu1 = new DevExpress.XtraBars.Ribbon.ApplicationMenu(this.components);
             this.barSkinItem = new DevExpress.XtraBars.BarEditItem();
-            this.skinCombox = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
+            this.skinComboBox = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.barLicense = new DevExpress.XtraBars.BarButtonItem();
             this.barTestActivate = new DevExpress.XtraBars.BarButtonItem();
             this.barTestServer = new DevExpress.XtraBars.BarButtonItem();
@@ -64,11 +64,11 @@ namespace DemoForm {
             this.barAppCode = new DevExpress.XtraBars.BarButtonItem();
             this.barActivity = new DevExpress.XtraBars.BarButtonItem();
             this.barManualActive = new DevExpress.XtraBars.BarButtonItem();
-            this.barRestLicense = new DevExpress.XtraBars.BarButtonItem();
+            this.barResetLicense = new DevExpress.XtraBars.BarButtonItem();
             this.barResetList = new DevExpress.XtraBars.BarButtonItem();
             this.barViewLic = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
+            this.barUserProfile = new DevExpress.XtraBars.BarButtonItem();
+            this.barUserGroup = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
             this.ribbonPageCategory1 = new DevExpress.XtraBars.Ribbon.RibbonPageCategory();
             this.ribbonPage1 = new DevExpress.XtraBars.Ribbon.RibbonPage();
@@ -81,7 +81,7 @@ namespace DemoForm {
             this.repositoryItemComboBox1 = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.defaultLookAndFeel1 = new DevExpress.LookAndFeel.DefaultLookAndFeel(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.applicationMenu1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.skinCombox)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.skinComboBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemComboBox1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -97,11 +97,11 @@ namespace DemoForm {
             this.barAppCode,
             this.barActivity,
             this.barManualActive,
-            this.barRestLicense,
+            this.barResetLicense,
             this.barResetList,
             this.barViewLic,
-            this.barButtonItem1,
-            this.barButtonItem2,
+            this.barUserProfile,
+            this.barUserGroup,
             this.barButtonItem3,
             this.barSkinItem});
             this.Ribbon.Location = new System.Drawing.Point(0, 0);
@@ -111,7 +111,7 @@ namespace DemoForm {
             this.ribbonPageCategory1});
             this.Ribbon.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.repositoryItemComboBox1,
-            this.skinCombox});
+            this.skinComboBox});
             this.Ribbon.SelectedPage = this.ribbonPage1;
             this.Ribbon.Size = new System.Drawing.Size(652, 151);
             this.Ribbon.Toolbar.ItemLinks.Add(this.barSkinItem);
@@ -129,18 +129,18 @@ namespace DemoForm {
             // 
             this.barSkinItem.Alignment = DevExpress.XtraBars.BarItemLinkAlignment.Right;
             this.barSkinItem.Caption = "SkinItem";
-            this.barSkinItem.Edit = this.skinCombox;
+            this.barSkinItem.Edit = this.skinComboBox;
             this.barSkinItem.Id = 13;
             this.barSkinItem.Name = "barSkinItem";
             this.barSkinItem.EditValueChanged += new EventHandler(OnSkinsSelectChanged);
             // 
-            // skinCombox
+            // skinComboBox
             // 
-            this.skinCombox.AutoHeight = false;
-            this.skinCombox.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.skinComboBox.AutoHeight = false;
+            this.skinComboBox.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.skinCombox.Name = "skinCombox";
-            this.skinCombox.SelectedIndexChanged += new EventHandler(OnSkinsSelectChanged);
+            this.skinComboBox.Name = "skinComboBox";
+            this.skinComboBox.SelectedIndexChanged += new EventHandler(OnSkinsSelectChanged);
             // 
             // barLicense
             // 
@@ -191,12 +191,12 @@ namespace DemoForm {
             this.barManualActive.Name = "barManualActive";
             this.barManualActive.Tag = "ManualActive";
             // 
-            // barRestLicense
+            // barResetLicense
             // 
-            this.barRestLicense.Caption = "Reset Status";
-            this.barRestLicense.Id = 7;
-            this.barRestLicense.Name = "barRestLicense";
-            this.barRestLicense.Tag = "ResetLicense";
+            this.barResetLicense.Caption = "Reset Status";
+            this.barResetLicense.Id = 7;
+            this.barResetLicense.Name = "barResetLicense";
+            this.barResetLicense.Tag = "ResetLicense";
             // 
             // barResetList
             // 
@@ -212,19 +212,19 @@ namespace DemoForm {
             this.barViewLic.Name = "barViewLic";
             this.barViewLic.Tag = "ViewLicense";
             // 
-            // barButtonItem1
+            // barUserProfile
             // 
-            this.barButtonItem1.Caption = "User";
-            this.barButtonItem1.Id = 10;
-            this.barButtonItem1.Name = "barButtonItem1";
-            this.barButtonItem1.Tag = "UserProfile";
+            this.barUserProfile.Caption = "User";
+            this.barUserProfile.Id = 10;
+            this.barUserProfile.Name = "barUserProfile";
+            this.barUserProfile.Tag = "UserProfile";
             // 
-            // barButtonItem2
+            // barUserGroup
             // 
-            this.barButtonItem2.Caption = "Group";
-            this.barButtonItem2.Id = 11;
-            this.barButtonItem2.Name = "barButtonItem2";
-            this.barButtonItem2.Tag = "UserGroup";
+            this.barUserGroup.Caption = "Group";
+            this.barUserGroup.Id = 11;
+            this.barUserGroup.Name = "barUserGroup";
+            this.barUserGroup.Tag = "UserGroup";
             // 
             // barButtonItem3
             // 
@@ -257,7 +257,7 @@ namespace DemoForm {
             this.ribbonPageGroup1.AllowTextClipping = false;
             this.ribbonPageGroup1.ItemLinks.Add(this.barLicense);
             this.ribbonPageGroup1.ItemLinks.Add(this.barManualActive);
-            this.ribbonPageGroup1.ItemLinks.Add(this.barRestLicense);
+            this.ribbonPageGroup1.ItemLinks.Add(this.barResetLicense);
             this.ribbonPageGroup1.Name = "ribbonPageGroup1";
             this.ribbonPageGroup1.Text = "License";
             // 
@@ -294,8 +294,8 @@ namespace DemoForm {
             // 
             // ribbonPageGroup6
             // 
-            this.ribbonPageGroup6.ItemLinks.Add(this.barButtonItem2);
-            this.ribbonPageGroup6.ItemLinks.Add(this.barButtonItem1);
+            this.ribbonPageGroup6.ItemLinks.Add(this.barUserGroup);
+            this.ribbonPageGroup6.ItemLinks.Add(this.barUserProfile);
             this.ribbonPageGroup6.Name = "ribbonPageGroup6";
             this.ribbonPageGroup6.Text = "Access Rights";
             // 
@@ -319,7 +319,7 @@ namespace DemoForm {
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(StartForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.applicationMenu1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.skinCombox)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.skinComboBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemComboBox1)).EndInit();
             this.ResumeLayout(false);
         }
