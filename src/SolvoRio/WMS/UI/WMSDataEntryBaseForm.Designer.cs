@@ -78,7 +78,7 @@ namespace SolvoRio.WMS.UI
             this.Controls.Add(this.btnSave);
             this.Name = "WMSDataEntryBaseForm";
             this.Text = "XtraForm1";
-            this.Load += new System.EventHandler(this.XtraForm1_Load);
+            this.Load += new System.EventHandler(this.WMSDataEntryBaseForm_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnForm_Closing);
             this.ResumeLayout(false);
 

@@ -64,7 +64,7 @@ namespace SolvoRio.WMS.UI
 
         #endregion
 
-        private void XtraForm1_Load(object sender, EventArgs e)
+        private void WMSDataEntryBaseForm_Load(object sender, EventArgs e)
         {
         }
 

@@ -31,7 +31,7 @@ namespace SolvoRio.WMS.UI
             this.components = new System.ComponentModel.Container();
             this.lbMsg = new DevExpress.XtraEditors.LabelControl();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnStop = new DevExpress.XtraEditors.SimpleButton();
             this.lbSec = new DevExpress.XtraEditors.LabelControl();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.SuspendLayout();
@@ -52,14 +52,14 @@ namespace SolvoRio.WMS.UI
             // 
             this.timer1.Interval = 1000;
             // 
-            // simpleButton1
+            // btnStop
             // 
-            this.simpleButton1.Location = new System.Drawing.Point(280, 81);
-            this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Size = new System.Drawing.Size(75, 23);
-            this.simpleButton1.TabIndex = 1;
-            this.simpleButton1.Text = "Stop";
-            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.btnStop.Location = new System.Drawing.Point(280, 81);
+            this.btnStop.Name = "btnStop";
+            this.btnStop.Size = new System.Drawing.Size(75, 23);
+            this.btnStop.TabIndex = 1;
+            this.btnStop.Text = "Stop";
+            this.btnStop.Click += new System.EventHandler(this.btnStop_Click);
             // 
             // lbSec
             // 
@@ -85,7 +85,7 @@ namespace SolvoRio.WMS.UI
             this.ClientSize = new System.Drawing.Size(367, 116);
             this.Controls.Add(this.progressBar1);
             this.Controls.Add(this.lbSec);
-            this.Controls.Add(this.simpleButton1);
+            this.Controls.Add(this.btnStop);
             this.Controls.Add(this.lbMsg);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.MaximizeBox = false;
@@ -103,7 +103,7 @@ namespace SolvoRio.WMS.UI
 
         private DevExpress.XtraEditors.LabelControl lbMsg;
         private System.Windows.Forms.Timer timer1;
-        private DevExpress.XtraEditors.SimpleButton simpleButton1;
+        private DevExpress.XtraEditors.SimpleButton btnStop;
         private DevExpress.XtraEditors.LabelControl lbSec;
         private System.Windows.Forms.ProgressBar progressBar1;
     }

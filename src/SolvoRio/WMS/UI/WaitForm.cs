@@ -197,7 +197,7 @@ namespace SolvoRio.WMS.UI
         /// This only closes the form. The background delegate keeps running, and it may still set
         /// _result later.
         /// </summary>
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void btnStop_Click(object sender, EventArgs e)
         {
             //stopprocess by user manually
             CloseForm();
