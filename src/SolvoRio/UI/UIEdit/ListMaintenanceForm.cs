@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using SolvoRio.com.Services;
 using SolvoRio.Common.Event;
+using SolvoRio.WMS.UI;
 
 namespace SolvoRio.UI.UIEdit
 {
@@ -17,7 +18,6 @@ namespace SolvoRio.UI.UIEdit
     /// </summary>
     public class ListMaintenanceForm : XtraForm, IEventListener
     {
-        private const int SavedEventId = 1001002;
         private const int PageSize = 20;
 
         private readonly IEditListData _data;
@@ -115,7 +115,7 @@ namespace SolvoRio.UI.UIEdit
 
         public void PerformEvent(object sender, EventParam e)
         {
-            if (e.EventID == SavedEventId && _data.FormName.Equals(e.ParamTable["FORMNAME"]))
+            if (e.EventID == WMSDataEntryBaseForm.SavedEventId && _data.FormName.Equals(e.ParamTable["FORMNAME"]))
                 LoadPage(_pageNo);
         }
     }

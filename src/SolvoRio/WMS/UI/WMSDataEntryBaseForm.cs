@@ -14,6 +14,11 @@ namespace SolvoRio.WMS.UI
 {
     public partial class WMSDataEntryBaseForm : DevExpress.XtraEditors.XtraForm , IEventListener
     {
+        /// <summary>
+        /// The event that a successful save broadcasts, with the form name as "FORMNAME".
+        /// </summary>
+        internal const int SavedEventId = 1001002;
+
         internal string _editMode;
 
         public string EditMode
@@ -203,7 +208,7 @@ namespace SolvoRio.WMS.UI
         {
             Hashtable ht = new Hashtable();
             ht.Add("FORMNAME", _formName);
-            EventParam ep = new EventParam(1001002, ht);
+            EventParam ep = new EventParam(SavedEventId, ht);
             IEventListener em = RAFacade.Instance.GetEventManager();
             em.FireEvent(this, ep); 
         }
