@@ -66,7 +66,6 @@ namespace SolvoRio.UI.UIEdit
             // If the right is not granted this returns null instead of an empty result.
             if(!IsAccessRightGranted_ByID(MAINMENUITEM.HOME_SETUP_APP_CODE,EDITMODE.ADD))
                 return null;
-            DataRow dr                 = ParamListObject<DataRow>.getParam(para, "DATAROW");
             
             DemoForm.AppCodeFrm f               = new DemoForm.AppCodeFrm();
             f.EditMode           = EDITMODE.ADD;
@@ -74,8 +73,7 @@ namespace SolvoRio.UI.UIEdit
             f.ShowDialog();
             f.Dispose();
 
-            ResultParam rp = new ResultParam(new ParamList());
-            return rp;
+            return new ResultParam(new ParamList());
         }
 
         public override ResultParam ExecuteEditAction(ParamList para)
@@ -93,8 +91,7 @@ namespace SolvoRio.UI.UIEdit
             f.ShowDialog();
             f.Dispose();
 
-            ResultParam rp = new ResultParam(new ParamList());
-            return rp;
+            return new ResultParam(new ParamList());
         }
 
         public override ResultParam ExecuteDeleteAction(ParamList para)
@@ -111,8 +108,7 @@ namespace SolvoRio.UI.UIEdit
             f.ShowDialog();
             f.Dispose();
 
-            ResultParam rp = new ResultParam(new ParamList());
-            return rp;
+            return new ResultParam(new ParamList());
 
         }
 

@@ -270,8 +270,7 @@ namespace SolvoRio.UI.UIEdit
             // Sends a "Strategy" command to the server, named by _processStrategyName. The row and
             // any other parameters in param go with it.
             RequestParam request = new RequestParam("Strategy", this._processStrategyName, param);
-            ResultParam result = RAFacade.Instance.DispatchBizCommand(request);
-            return result;
+            return RAFacade.Instance.DispatchBizCommand(request);
         }
     }
 }

@@ -72,8 +72,6 @@ namespace SolvoRio.UI.UIEdit
             if(!IsAccessRightGranted_ByID(MAINMENUITEM.HOME_LICENSE_LICENSE,EDITMODE.ADD))
                 return null;
             
-            DataRow dr                 = ParamListObject<DataRow>.getParam(para, "DATAROW");
-            
             DemoForm.LicenseForm f = new DemoForm.LicenseForm();
             f.EditMode = EDITMODE.ADD;
             // With nothing loaded yet, the rule is checked against a freshly created licence. If
@@ -84,8 +82,7 @@ namespace SolvoRio.UI.UIEdit
             }
             f.Dispose();
 
-            ResultParam rp = new ResultParam(new ParamList());
-            return rp;
+            return new ResultParam(new ParamList());
         }
 
         public override ResultParam ExecuteEditAction(ParamList para)
@@ -111,8 +108,7 @@ namespace SolvoRio.UI.UIEdit
             f.Dispose();
             
 
-            ResultParam rp = new ResultParam(new ParamList());
-            return rp;
+            return new ResultParam(new ParamList());
         }
 
         public override ResultParam ExecuteDeleteAction(ParamList para)
@@ -132,8 +128,7 @@ namespace SolvoRio.UI.UIEdit
             }
             f.Dispose();
 
-            ResultParam rp = new ResultParam(new ParamList());
-            return rp;
+            return new ResultParam(new ParamList());
 
         }
 
@@ -155,8 +150,7 @@ namespace SolvoRio.UI.UIEdit
             }
             f.Dispose();
 
-            ResultParam rp = new ResultParam(new ParamList());
-            return rp;
+            return new ResultParam(new ParamList());
         }
 
         public override ResultParam ExecuteViewAction(ParamList para)
@@ -176,8 +170,7 @@ namespace SolvoRio.UI.UIEdit
             }
             f.Dispose();
 
-            ResultParam rp = new ResultParam(new ParamList());
-            return rp;
+            return new ResultParam(new ParamList());
         }
 
 
@@ -186,9 +179,7 @@ namespace SolvoRio.UI.UIEdit
         /// </summary>
         public override ResultParam ExecutePrintAction(ParamList para)
         {
-            DataRow dr                      = ParamListObject<DataRow>.getParam(para, "DATAROW");
-            ResultParam rp = new ResultParam(new ParamList());
-            return rp;
+            return new ResultParam(new ParamList());
        }
         /// <summary>
         /// The keys "LICENSEINFO" and "EDITMODE" are what the process rule reads, so they must stay

@@ -21,7 +21,6 @@ namespace SolvoRio.WMS.UI.SubClass
                 {
                     c.Activate();
                     childForm.Dispose();
-                    childForm = null;
                     return;
                 }
             }
